@@ -1,0 +1,8 @@
+using UnityEngine;
+ 
+/// <summary>
+/// EventArgs wrapper so a RaycastHit can travel through standard event handlers.
+/// </summary>
+public class CollisionInfo : System.EventArgs {
+public RaycastHit Hit;
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Water detail levels; a higher value means better quality.
+/// </summary>
+public enum WaterQuality
+{
+    High = 2,
+    Medium = 1,
+    Low = 0,
+}
