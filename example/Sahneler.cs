@@ -17,6 +17,7 @@ public static class Sahneler
 
     public static void Kur()
     {
+        Application.identifier = "com.examplestudio.zombishooter";
         Engine.Register("Menu", Menu);
         foreach (string ad in sahne)
         {

@@ -217,6 +217,7 @@ public class menukontrol : MonoBehaviour
 			Debug.Log ("Satin alım başarılı"); 
 			PlayerPrefs.SetInt (silahName [PlayerPrefs.GetInt ("testsilah")], 1); 
 			int x= PlayerPrefs.GetInt ("para") - silahFiyat [PlayerPrefs.GetInt ("testsilah")]; 
+			PlayerPrefs.SetInt ("para", x); 
 			testsilahkontrol (); 
 			TextKontrol (); 
 		} 
@@ -615,6 +616,7 @@ public class menukontrol : MonoBehaviour
 	
 	public void ratebuton()
 	{
+		Application.OpenURL ("market://details?id=" + Application.identifier);
 	}
 	public void morebuton()
 	{

@@ -209,6 +209,8 @@ namespace UnityEngine
 
     public static class Application
     {
+        /// <summary>The game's identifier in the store; the start sets it.</summary>
+        public static string identifier = "";
         public static int loadedLevel => Engine.loaded;
         public static string loadedLevelName => Engine.names[Engine.loaded];
         public static void LoadLevel(string name) => Engine.pending = name;

@@ -63,12 +63,18 @@ public class MenuTestleri : Oyuncu
     }
 
     [Fact]
-    public void ParaYetmezseSilahAlinmaz()
+    public void SilahSatinAlma()
     {
         Oyna("click BUTTON_Play", "click silahkaydir____SAG", "click buyButton");
         Assert.Contains("sound: parayok", cikti.ToString());
         Assert.Equal(0, PlayerPrefs.GetInt("Pompali"));
         Assert.True(m.buy.activeSelf);
+        PlayerPrefs.SetInt("para", 1000);
+        Oyna("click buyButton");
+        Assert.Equal(1, PlayerPrefs.GetInt("Pompali"));
+        Assert.Equal(500, PlayerPrefs.GetInt("para"));
+        Assert.Equal("$500", m.bizimpara.text);
+        Assert.True(m.sec.activeSelf);
     }
 
     [Fact]
@@ -172,9 +178,10 @@ public class MenuTestleri : Oyuncu
     }
 
     [Fact]
-    public void DigerOyunlar()
+    public void MagazaSayfalari()
     {
-        Oyna("click morebuton");
+        Oyna("click morebuton", "click ratebuton");
         Assert.Contains("url: market://search?q=pub:Example+Studio", cikti.ToString());
+        Assert.Contains("url: market://details?id=com.examplestudio.zombishooter", cikti.ToString());
     }
 }
