@@ -24,8 +24,8 @@ dmg = GetComponent<CharacterDamage> ();
 player2 = GameObject.FindWithTag("Player2").transform;
 agent.destination = player2.position;
 // Integer Random.Range excludes the max, so this is 1 or 2; 0 stops the walk.
-int rot = Random.Range (1, 3);
-anim.SetInteger ("Walk", rot);
+int randomizyurume = Random.Range (1, 3);
+anim.SetInteger ("Walk", randomizyurume);
 agent.speed = PlayerPrefs.GetFloat ("manuelspeed");
  
 }
@@ -34,8 +34,8 @@ private void OnTriggerEnter(Collider other)
 {
 if (other.gameObject.tag == "Player2") {
 anim.SetInteger ("Walk", 0);
-int rot = Random.Range (1, 3);
-anim.SetInteger("Attack", rot);
+int randomizsaldiri = Random.Range (1, 3);
+anim.SetInteger("Attack", randomizsaldiri);
 agent.Stop ();
 }
 }
@@ -53,12 +53,12 @@ anim.SetInteger ("Attack", 0);
 anim.SetTrigger ("Die");
 agent.Stop();
 // Values 1 to 9: each drop has a 1 in 9 chance; the other six call sesyukle.
-int rot = Random.Range (1, 10);
-if (rot == 1) {
+int randomizodul = Random.Range (1, 10);
+if (randomizodul == 1) {
 oyunkontrol.Instance.Player_2_Odul_Can (new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z));
-} else if (rot == 2) {
+} else if (randomizodul == 2) {
 oyunkontrol.Instance.Player_2_Odul_Bullet (new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z));
-}else if (rot == 3) {
+}else if (randomizodul == 3) {
 oyunkontrol.Instance.Player_2_Odul_Para (new Vector3 (transform.position.x, transform.position.y + 1f, transform.position.z));
 }else{
 oyunkontrol.Instance.sesyukle ();
