@@ -14,7 +14,7 @@ Transform curTr = tr.parent;
 if (curTr != null) {
 this.effectSettings = curTr.GetComponentInChildren<EffectSettings>();
 if (this.effectSettings == null)
-GetEffectSettingsComponent(curTr.transform);
+GetEffectSettingsComponent(curTr);
 }
 }
  
