@@ -216,8 +216,7 @@ public class menukontrol : MonoBehaviour
 			ses.PlayOneShot(paravar); 
 			Debug.Log ("Satin alım başarılı"); 
 			PlayerPrefs.SetInt (silahName [PlayerPrefs.GetInt ("testsilah")], 1); 
-			int x= PlayerPrefs.GetInt ("para") - silahFiyat [PlayerPrefs.GetInt ("testsilah")]; 
-			PlayerPrefs.SetInt ("para", x); 
+			PlayerPrefs.SetInt ("para", PlayerPrefs.GetInt ("para") - silahFiyat [PlayerPrefs.GetInt ("testsilah")]); 
 			testsilahkontrol (); 
 			TextKontrol (); 
 		} 
